@@ -11,7 +11,7 @@ namespace Pluralsight
         {
             //Create an object for chrome driver
             IWebDriver driver = new ChromeDriver();
-            driver.Navigate().GoToUrl("https://app.pluralsight.com/id?redirectTo=%2Fid%2Fdashboard");
+            driver.Navigate().GoToUrl((args.Length > 0 ? args[0] : "https://app.pluralsight.com") + "/id?redirectTo=%2Fid%2Fdashboard");
             driver.Manage().Window.Maximize();
             //Identify the User interface elements of the username and password and pass the values
             driver.FindElement(By.Name("Username")).SendKeys("demo_user");
